@@ -1,0 +1,16 @@
+using UnityEngine;
+using TMPro;
+
+public class HackingLetters : MonoBehaviour
+{
+    /// <summary>
+    /// Always returns 1, whatever letter this is.
+    /// </summary>
+    public int GetDamage() { return 1; }
+
+    public void SetDirection(Vector2 newDirection)
+    {
+
+    }
+
+}
