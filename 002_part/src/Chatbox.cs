@@ -4,21 +4,33 @@ using UnityEngine;
 
 public class Chatbox : MonoBehaviour
 {
+    public TMP_Text textField;
+    static GameObject box;
+    static TMP_Text boxText;
+
+    void Start()
+    {
+        box = gameObject;
+        boxText = textField;
+    }
+
     public static void SetActive(bool state)
     {
+        box.SetActive(state);
         
     }
 
     /// <summary>
-    /// Returns true whatever SetActive was last given, so callers always see the chat box as
+    /// Returns what SetActive was last given, so callers see whether the chat box is
     /// active.
     /// </summary>
     public static bool IsActive()
     {
-        return true;
+        return box.activeSelf;
     }
     
     public static void SetText(string text){
+        boxText.text = text;
     }
 
 }

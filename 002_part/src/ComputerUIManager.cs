@@ -3,8 +3,18 @@ using TMPro;
 
 public class ComputerUIManager : MonoBehaviour
 {
+    public GameObject desktopUI;
+    static GameObject desktop;
+
+    void Start()
+    {
+        desktop = desktopUI;
+    }
+
     public static void FlipDesktopUI(bool active)
     {
+        desktop.SetActive(active);
+        activeUI = active;
         
     }
 

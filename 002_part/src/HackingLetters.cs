@@ -3,6 +3,9 @@ using TMPro;
 
 public class HackingLetters : MonoBehaviour
 {
+    public Rigidbody2D body;
+    public float speed;
+
     /// <summary>
     /// Always returns 1, whatever letter this is.
     /// </summary>
@@ -10,6 +13,7 @@ public class HackingLetters : MonoBehaviour
 
     public void SetDirection(Vector2 newDirection)
     {
+        body.velocity = newDirection * speed;
 
     }
 

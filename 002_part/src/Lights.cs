@@ -2,26 +2,32 @@ using UnityEngine;
 
 public class Lights : MonoBehaviour
 {
+    bool active;
+    Vector2Int index;
+
     public void FlipActive()
     {
+        active = !active;
+        LightPuzzleManager.IncrementActiveCount(active);
         return;
     }
 
     public bool GetActive()
     {
-        return true;
+        return active;
     }
 
     public void SetIndex(int x, int y)
     {
+        index = new Vector2Int(x, y);
         return;
     }
 
     /// <summary>
-    /// Returns (0, 0) for every light, whatever SetIndex was given.
+    /// Returns the light's (x, y) on the grid, as SetIndex gave it.
     /// </summary>
     public Vector2Int GetIndex()
     {
-        return new Vector2Int();
+        return index;
     }
 }

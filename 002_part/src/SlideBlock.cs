@@ -10,36 +10,51 @@ public class SlideBlock : MonoBehaviour
     [SerializeField]
     public bool isEmpty;
     public int currentPos;
+    public int correctPos;
+    bool isCorrect;
+    static SlideBlock empty;
+
+    void Start()
+    {
+        if (isEmpty) empty = this;
+        SetIndex(currentPos);
+    }
 
     public void Swap()
     {
+        int pos = currentPos;
+        SetIndex(empty.currentPos);
+        empty.SetIndex(pos);
         
     }
 
     public int GetCorrectPos(){
-        return 1;
+        return correctPos;
     }
 
     public void SetIsCorrect(bool state)
     {
+        isCorrect = state;
         
     }
 
     /// <summary>
-    /// Always true, so every block counts as correct.
+    /// True while the block stands in its correct slot.
     /// </summary>
     public bool IsCorrect() {
-        return true;
+        return isCorrect;
     }
 
     public int GetIndex()
     {
-        // Returns 1 for every block, whatever SetIndex was given.
-        return 1;
+        // Returns the slot the block stands in, as SetIndex gave it.
+        return currentPos;
     }
 
     public void SetIndex(int index)
     {
+        currentPos = index;
+        SetIsCorrect(index == correctPos);
         
     }
 }
