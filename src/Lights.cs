@@ -9,7 +9,6 @@ public class Lights : MonoBehaviour
     {
         active = !active;
         LightPuzzleManager.IncrementActiveCount(active);
-        return;
     }
 
     public bool GetActive()
@@ -20,7 +19,6 @@ public class Lights : MonoBehaviour
     public void SetIndex(int x, int y)
     {
         index = new Vector2Int(x, y);
-        return;
     }
 
     /// <summary>
