@@ -11,7 +11,7 @@ namespace UnityEditor.ShaderGraph.Drawing
     {
         internal GraphData graphData { get { return graphViewModel.graphDataStore.State; } }
 
-        internal SGBlackboardRow BlackboardItemView => ((BlackboardFieldView)ui).blackboardRow;
+        internal SGBlackboardRow BlackboardItemView => ui.blackboardRow;
 
         protected override void RequestModelChange(IGraphDataAction changeAction)
         {
