@@ -41,7 +41,7 @@ class Blackboard
         graph.inputs.AddRange([color, mode]);
         graph.nodes.AddRange([new PropertyNode { property = color }, new KeywordNode { keyword = color }, new DropdownNode { dropdown = mode }, new PropertyNode()]);
         store = new GraphDataStore { State = graph };
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < entries.Length; i++)
             entries[i].Bind(graph.inputs[i], views[i] = new BlackboardFieldView(graph.inputs[i], new SGBlackboardRow()), new GraphViewModel { graphDataStore = store });
     }
 
